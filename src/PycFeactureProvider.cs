@@ -1,0 +1,15 @@
+using Abp.Application.Features;
+using Abp.Localization;
+
+namespace Peltafen.Compliance.Pyc.Core
+{
+    public class PycFeactureProvider : FeatureProvider
+    {
+        /// <summary>
+        /// Defines no features, so none are registered under Pyc.
+        /// </summary>
+        public override void SetFeatures(IFeatureDefinitionContext context)
+        {
+        }
+    }
+}
