@@ -1,0 +1,8 @@
+using Abp.Domain.Entities;
+
+namespace Peltafen.Compliance.Documents
+{
+    public class DocumentDefinition : Entity<long>
+    {
+    }
+}

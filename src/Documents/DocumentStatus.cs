@@ -1,0 +1,6 @@
+namespace Peltafen.Compliance.Documents
+{
+    public enum DocumentStatus
+    {
+    }
+}
