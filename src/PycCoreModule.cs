@@ -13,7 +13,7 @@ namespace Peltafen.Compliance.Pyc.Core
         {
             // Audit logs are also written for calls made without a logged-in user.
             Configuration.Auditing.IsEnabledForAnonymousUsers = true;
-
+            Configuration.Features.Providers.Add<PycFeactureProvider>();
         }
 
         public override void Initialize()
