@@ -27,7 +27,11 @@ namespace Peltafen.Compliance.Pyc.Core.Tests
         {
             var connection = new SqliteConnection("Data Source=:memory:");
             connection.Open();
-            new PycDbContext(connection).Database.EnsureCreated();
+            using (var context = new PycDbContext(connection))
+            {
+                context.Database.EnsureCreated();
+            }
+
             return connection;
         }
 
