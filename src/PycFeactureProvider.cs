@@ -1,5 +1,4 @@
 using Abp.Application.Features;
-using Abp.Localization;
 
 namespace Peltafen.Compliance.Pyc.Core
 {
